@@ -32,7 +32,7 @@ public class GameTests {
 	}
 
 	[Theory]
-	[InlineData ("pulp-fiction", 607, "Jules Winnfield, Pulp Fiction, Quentin Tarantino", 5)]
+	[InlineData ("pulp-fiction", 607, "Jules Winnfield, Pulp Fiction, Quentin Tarantino", 37)]
 	[InlineData ("10-things", 541, "Kat Stratford, 10 Things I Hate About You, Karen McCullah Lutz", 32)]
 	[InlineData ("jurassic-park", 567, "John Hammond, Jurassic Park, Michael Crichton", 35)]
 	[InlineData ("nope", 0, "", 0)]

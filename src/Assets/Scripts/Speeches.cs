@@ -57,7 +57,7 @@ public class Speeches : MonoBehaviour {
 	private int getLength(string speech_name){
 		switch(speech_name){
 		case "pulp-fiction":
-			return 5;
+			return 37;
 		case "10-things":
 			return 32;
 		case "jurassic-park":
