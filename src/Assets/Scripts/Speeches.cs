@@ -14,7 +14,7 @@ public class Speeches : MonoBehaviour {
 	void Start () {
 		t = gameObject.GetComponent<Text> ();
 		speech = string.Empty;
-		InvokeRepeating ("updateText", 1, 5e-2f);
+		InvokeRepeating ("updateText", 1, 0.05f);
 	}
 
 	// Update is called once per frame
