@@ -36,11 +36,11 @@ public class Speeches : MonoBehaviour {
 	}
 
 	public string nSpaces(int n){
-		string h = string.Empty;
+		string spaces = string.Empty;
 		for (int i = 0; i < n; i++) {
-			h += ' ';		
+			spaces += ' ';		
 		}
-		return h;
+		return spaces;
 	}
 
 	public void setSpeech(string speech_name){
